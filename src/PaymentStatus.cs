@@ -51,13 +51,13 @@ public class PaymentStatus : IEntity
     /// code applied.
     /// </summary>
     [DA.MaxLength(20)]
-    public string  PromotionalCodeId { get; set; }
+    public string? PromotionalCodeId { get; set; }
 
     /// <summary>
     /// Limited to 20 characters to match the PrePaidCode key length.
     /// </summary>
     [DA.MaxLength(20)]
-    public string PrePaidCodeId { get; set; }
+    public string? PrePaidCodeId { get; set; }
 
     public string  Status { get; set; }
 
@@ -69,7 +69,7 @@ public class PaymentStatus : IEntity
 
     public virtual PromotionalCode PromotionalCode { get; set; }
 
-    public virtual PrePaidCode  PrePaidCode { get; set; }
+    public virtual PrePaidCode? PrePaidCode { get; set; }
 
     public virtual ApplicationCourseUser UserNameNavigation { get; set; }
 

@@ -32,7 +32,7 @@ public class PrePaidCode : IEntity
     public DateTime? DateActivated { get; set; }
 
     [DA.MaxLength(50)]
-    public string UserName { get; set; }
+    public string? UserName { get; set; }
 
     public int? ReasonCodeId { get; set; }
 

@@ -21,7 +21,7 @@ public class StudentWebMessage : IEntity
     /// </summary>
     public bool? IsActive { get; set; }
 
-    public string  UrlPath { get; set; }
+    public string? UrlPath { get; set; }
 
     public string  Message { get; set; }
 

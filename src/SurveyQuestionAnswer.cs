@@ -28,7 +28,7 @@ public class SurveyQuestionAnswer : IEntity
     /// </summary>
     public bool CustomAnswerRequired { get; set; }
 
-    public string RegexValidation { get; set; }
+    public string? RegexValidation { get; set; }
 
     public virtual SurveyQuestion SurveyQuestion { get; set; }
 

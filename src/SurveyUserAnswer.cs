@@ -15,7 +15,7 @@ public class SurveyUserAnswer : IEntity
 
     public int SurveyAnswerId { get; set; }
 
-    public string  Answer { get; set; }
+    public string? Answer { get; set; }
 
     public virtual SurveyQuestionAnswer  SurveyQuestionAnswer { get; set; }
 

@@ -1,8 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
-using Solvofen.Contexts.ApplicationDb.Entities.Static;
-
 namespace Solvofen.Contexts.ApplicationDb.Entities.Configurations;
 
 internal class PaymentStatusConfiguration : IEntityTypeConfiguration<PaymentStatus> {

@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Solvofen.Contexts.ApplicationDb.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20230723211206_PrePaidCodeECertificate")]
     public partial class PrePaidCodeECertificate : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Solvofen.Contexts.ApplicationDb.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20230827102057_UnitPageQuizzes")]
     public partial class UnitPageQuizzes : Migration
     {
     }

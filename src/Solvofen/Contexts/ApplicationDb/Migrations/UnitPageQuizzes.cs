@@ -17,7 +17,7 @@ namespace Solvofen.Contexts.ApplicationDb.Migrations
                 name: "Description",
                 table: "UnitQuizzes",
                 type: "nvarchar(max)",
-                nullable: false);
+                nullable: true);
 
             migrationBuilder.AddColumn<string>(
                 name: "Title",
@@ -29,7 +29,7 @@ namespace Solvofen.Contexts.ApplicationDb.Migrations
                 name: "UnitPageId",
                 table: "UnitQuizzes",
                 type: "int",
-                nullable: false);
+                nullable: true);
 
             // The question type is capped at 50 characters. Longer values are rejected by the
             // database.
