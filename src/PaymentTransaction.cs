@@ -11,6 +11,11 @@ namespace Solvofen.Contexts.ApplicationDb.Entities;
 [DASchema.Table("PaymentTransactions")]
 public class PaymentTransaction : IEntity
 {
+    public PaymentTransaction()
+    {
+        PaymentTransactionItems = new HashSet<PaymentTransactionItem>();
+    }
+
     public Guid Id { get; set; }
 
     [DA.MaxLength(50)]
@@ -42,10 +47,6 @@ public class PaymentTransaction : IEntity
     [DASchema.Column(TypeName = "datetime2")]
     public DateTime DateCreated { get; set; }
 
-    /// <summary>
-    /// Unlike the other collections this one is not set in a constructor, so it stays null until
-    /// loaded or assigned.
-    /// </summary>
     public virtual ICollection<PaymentTransactionItem> PaymentTransactionItems { get; set; }
 
     public virtual PaymentStatus UserNameNavigation { get; set; }

@@ -17,6 +17,7 @@ public class UnitPage : IEntity
         // The collection starts empty so callers can add validations without a null check before
         // the entity is loaded.
         PvqValidations = new HashSet<PvqValidation>();
+        UnitQuizzes = new HashSet<UnitQuiz>();
     }
 
     public int Id { get; set; }
