@@ -26,11 +26,8 @@ public class MigrationTests
     }
 
     /// <summary>A table as the operations leave it: columns, foreign keys, indexes and its key.</summary>
-    private sealed record Table(
-        Dictionary<string, string> Columns, Dictionary<string, string> ForeignKeys, HashSet<string> Indexes)
-    {
-        public string? PrimaryKey { get; set; }
-    }
+    private sealed record Table(string? PrimaryKey,
+        Dictionary<string, string> Columns, Dictionary<string, string> ForeignKeys, HashSet<string> Indexes);
 
     private static string Describe(AddColumnOperation c) =>
         $"{c.ColumnType} {(c.IsNullable ? "NULL" : "NOT NULL")} {c.DefaultValueSql}";
@@ -44,9 +41,9 @@ public class MigrationTests
             switch (operation)
             {
                 case CreateTableOperation create:
-                    tables.Add(create.Name, new Table(
+                    tables.Add(create.Name, new Table(create.PrimaryKey?.Name,
                         create.Columns.ToDictionary(c => c.Name, Describe),
-                        create.ForeignKeys.ToDictionary(fk => fk.Name, Describe), []) { PrimaryKey = create.PrimaryKey?.Name });
+                        create.ForeignKeys.ToDictionary(fk => fk.Name, Describe), []));
                     break;
                 case DropTableOperation drop:
                     Assert.True(tables.Remove(drop.Name), $"{drop.Name} dropped before it exists");
