@@ -49,6 +49,9 @@ public class MigrationTests
                     Assert.True(tables.Remove(drop.Name), $"{drop.Name} dropped before it exists");
                     break;
                 case AddColumnOperation add:
+                    // SQL Server adds a NOT NULL column to a table that holds rows only with a default.
+                    Assert.True(add.IsNullable || add.DefaultValue != null || add.DefaultValueSql != null,
+                        $"{add.Table}.{add.Name} is NOT NULL with no default");
                     tables[add.Table].Columns.Add(add.Name, Describe(add));
                     break;
                 case DropColumnOperation drop:

@@ -23,7 +23,8 @@ namespace Solvofen.Contexts.ApplicationDb.Migrations
                 name: "Title",
                 table: "UnitQuizzes",
                 type: "nvarchar(max)",
-                nullable: false);
+                nullable: false,
+                defaultValue: "");
 
             migrationBuilder.AddColumn<int>(
                 name: "UnitPageId",
@@ -38,26 +39,30 @@ namespace Solvofen.Contexts.ApplicationDb.Migrations
                 table: "UnitQuizQuestions",
                 type: "nvarchar(50)",
                 maxLength: 50,
-                nullable: false);
+                nullable: false,
+                defaultValue: "");
 
             migrationBuilder.AddColumn<string>(
                 name: "Description",
                 table: "Exams",
                 type: "nvarchar(max)",
-                nullable: false);
+                nullable: false,
+                defaultValue: "");
 
             migrationBuilder.AddColumn<string>(
                 name: "Title",
                 table: "Exams",
                 type: "nvarchar(max)",
-                nullable: false);
+                nullable: false,
+                defaultValue: "");
 
             migrationBuilder.AddColumn<string>(
                 name: "Type",
                 table: "ExamQuestions",
                 type: "nvarchar(50)",
                 maxLength: 50,
-                nullable: false);
+                nullable: false,
+                defaultValue: "");
 
             // This index backs the foreign key below, so lookups of a page's quizzes and the
             // Restrict checks on page deletes can use it.
