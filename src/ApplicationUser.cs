@@ -21,9 +21,9 @@ public class ApplicationUser : IEntity
     public string? Group { get; set; }
 
     /// <summary>
-    /// Twenty characters at most; any stored value longer than this fails on save.
+    /// Wide enough for a salted hash of the password; any stored value longer than this fails on save.
     /// </summary>
-    [MaxLength(20)]
+    [MaxLength(256)]
     public string? Password { get; set; }
 
     [Column(TypeName = "datetime")]

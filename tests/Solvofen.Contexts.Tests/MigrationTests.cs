@@ -29,7 +29,7 @@ public class MigrationTests
     private sealed record Table(string? PrimaryKey,
         Dictionary<string, string> Columns, Dictionary<string, string> ForeignKeys, HashSet<string> Indexes);
 
-    private static string Describe(AddColumnOperation c) =>
+    private static string Describe(ColumnOperation c) =>
         $"{c.ColumnType} {(c.IsNullable ? "NULL" : "NOT NULL")} {c.DefaultValueSql}";
 
     private static string Describe(AddForeignKeyOperation fk) => $"{fk.PrincipalTable} {fk.OnDelete}";
@@ -53,6 +53,9 @@ public class MigrationTests
                     Assert.True(add.IsNullable || add.DefaultValue != null || add.DefaultValueSql != null,
                         $"{add.Table}.{add.Name} is NOT NULL with no default");
                     tables[add.Table].Columns.Add(add.Name, Describe(add));
+                    break;
+                case AlterColumnOperation alter:
+                    tables[alter.Table].Columns[alter.Name] = Describe(alter);
                     break;
                 case DropColumnOperation drop:
                     Assert.True(tables[drop.Table].Columns.Remove(drop.Name), $"{drop.Table}.{drop.Name}");

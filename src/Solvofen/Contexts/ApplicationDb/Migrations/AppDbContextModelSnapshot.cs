@@ -386,8 +386,8 @@ namespace Solvofen.Contexts.ApplicationDb.Migrations
                         .HasColumnType("bit");
 
                     b.Property<string>("Password")
-                        .HasMaxLength(20)
-                        .HasColumnType("nvarchar(20)");
+                        .HasMaxLength(256)
+                        .HasColumnType("nvarchar(256)");
 
                     b.Property<string>("UserName")
                         .HasMaxLength(20)
