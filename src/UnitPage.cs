@@ -14,8 +14,8 @@ public class UnitPage : IEntity
 {
     public UnitPage()
     {
-        // The collection starts empty so callers can add validations without a null check before
-        // the entity is loaded.
+        // The collections start empty so callers can add validations and quizzes without a null
+        // check before the entity is loaded.
         PvqValidations = new HashSet<PvqValidation>();
         UnitQuizzes = new HashSet<UnitQuiz>();
     }
