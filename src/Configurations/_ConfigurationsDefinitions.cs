@@ -109,7 +109,7 @@ internal class PersonalValidationQuestionConfiguration : IEntityTypeConfiguratio
 	}
 }
 
-internal class PrePaidCodeConfigurations : IEntityTypeConfiguration<PrePaidCode> {
+internal class PrePaidCodeConfiguration : IEntityTypeConfiguration<PrePaidCode> {
 	public void Configure(EntityTypeBuilder<PrePaidCode> builder) {
 		// The code string is the key, so the database rejects a duplicate code on insert.
 		builder.HasKey(e => e.Code)
