@@ -5,11 +5,11 @@ using Solvofen.Contexts.ApplicationDb.Entities;
 namespace Solvofen.Contexts.Tests;
 
 /// <summary>
-/// AppDbContext's data jobs on EF Core's InMemory provider, which stands in for SQL Server: each
+/// AppDbContext's sets on EF Core's InMemory provider, which stands in for SQL Server: each
 /// test saves in one context and reads back in a new one. The provider applies no database
 /// default, so the tests set what SQL Server would fill in.
 /// </summary>
-public class DataJobTests
+public class DataTests
 {
     private readonly DbContextOptions<AppDbContext> options = new DbContextOptionsBuilder<AppDbContext>()
         .UseInMemoryDatabase(Guid.NewGuid().ToString()).Options;
